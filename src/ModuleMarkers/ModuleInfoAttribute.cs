@@ -1,0 +1,10 @@
+using System.Diagnostics;
+
+namespace ModuleMarkers;
+
+#pragma warning disable CA1018
+[AttributeUsage(AttributeTargets.Class, Inherited = false, AllowMultiple = false)]
+[Conditional("CodeGeneration")]
+internal sealed class ModuleInfoAttribute(String id = null, String name = null, String version = null) : Attribute
+{
+}
