@@ -2,13 +2,32 @@
 
 using System;
 using System.Collections.Generic;
+using BepInEx.Configuration;
+using BepInEx.Unity.IL2CPP;
 using HarmonyLib;
+using PluginMarkers;
 using UnityEngine;
 
 #endregion
 
 namespace Gameplay
 {
+    [PluginInfo]
+    public partial class ModPlugin : BasePlugin
+    {
+        public static ConfigEntry<string> CustomTitle;
+
+        public override void Load()
+        {
+            CustomTitle = Config.Bind("General", "CustomTitle", "", "Title shown in place of the localized text.");
+            foreach (RpcValidator validator in new RpcValidator[] { new ZeroCallRpc(), new OneCallRpc(), new FourCallRpc(), new FiveCallRpc(), new SixCallRpc(), new EightCallRpc(), new ElevenCallRpc() })
+            {
+                SessionState.rpcHandlers[validator.GetRpcCall()] = validator;
+            }
+            new Harmony(typeof(ModPlugin).FullName).PatchAll();
+        }
+    }
+
     internal static class ResourceCache
     {
         static readonly Dictionary<string, Texture2D> Textures = [];

@@ -4,7 +4,11 @@ namespace Gameplay;
 
 public interface IToggleable
 {
-    public bool Enabled { get; set; }
+    public bool IsEnabled { get; set; }
+}
+
+public enum DetectionType
+{
 }
 
 public struct ServerInfo
