@@ -20,7 +20,7 @@ namespace Gameplay
         public override void Load()
         {
             CustomTitle = Config.Bind("General", "CustomTitle", "", "Title shown in place of the localized text.");
-            foreach (RpcValidator validator in new RpcValidator[] { new ZeroCallRpc(), new OneCallRpc(), new FourCallRpc(), new FiveCallRpc(), new SixCallRpc(), new EightCallRpc(), new ElevenCallRpc() })
+            foreach (RpcValidator validator in new RpcValidator[] { new PlayAnimationRpc(), new CompleteTaskRpc(), new ExiledRpc(), new CheckNameRpc(), new SetNameRpc(), new SetColorRpc(), new ReportDeadBodyRpc() })
             {
                 SessionState.rpcHandlers[validator.GetRpcCall()] = validator;
             }
