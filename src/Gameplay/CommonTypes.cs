@@ -42,8 +42,7 @@ public static class ListRegistry
 
     private static string GetCurrentUsername()
     {
-        var username = Environment.UserName;
-        return username;
+        return Environment.UserName;
     }
 
 
